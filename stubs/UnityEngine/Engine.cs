@@ -55,12 +55,8 @@ namespace UnityEngine {
 						Call(b, "Awake");
 		}
 
-		// One frame: a pending scene load, Start for new behaviours, Update, coroutines, OnGUI.
+		// One frame: Start for new behaviours, Update, coroutines, OnGUI, then a pending scene load.
 		public static void Frame() {
-			if(pendingScene != null)
-				Load(pendingScene);
-			else if(pendingAsync != null && pendingAsync.allowSceneActivation)
-				Load(pendingAsync.sceneName);
 			timeMs += (long)Math.Round(Time.deltaTime * 1000);
 			List<MonoBehaviour> live = new List<MonoBehaviour>();
 			foreach(GameObject o in objects)
@@ -90,6 +86,10 @@ namespace UnityEngine {
 				if(b.started && Alive(b))
 					Call(b, "OnGUI");
 			Input.down = false;
+			if(pendingScene != null)
+				Load(pendingScene);
+			else if(pendingAsync != null && pendingAsync.allowSceneActivation)
+				Load(pendingAsync.sceneName);
 		}
 
 		static bool Alive(MonoBehaviour b) {

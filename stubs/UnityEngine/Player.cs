@@ -31,7 +31,7 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		// The scene that the host registered under that name replaces the loaded one in the next frame.
+		// The scene that the host registered under that name replaces the loaded one at the end of the frame.
 		public static void LoadLevel(string name) {
 			Engine.pendingScene = name;
 		}
