@@ -591,11 +591,7 @@ public class Deal : MonoBehaviour {
 			CashPreviousValue = cash;
 			// The daily bonus adds a fixed 1000 coins.
 			cash += 1000;
-			cashText.text = cash + "";
-			cashTextAtDailyBonus.text = cash + "";
-			DailyGift_Plane_Obj.SetActive(false);
-			isDailyGiftObjectVisible = false;
-			StartCoroutine(SetCardsOnDeck());
+			StartCoroutine(CollectDailyBonusFunctionality(0.025f));
 		} else if(hitObjectTag == "close_Btn_DailyGift") {
 			tapSoundObj.Play();
 			yield return new WaitForSeconds(0.9f);
@@ -1593,10 +1589,10 @@ public class Deal : MonoBehaviour {
 			canBetOnColor = true;
 			} else {
 			canBetOnColor = false;
-			// With no suit match, the four suit panels are hidden for this round.
-			for(int i = 0;i < 4;i++)
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Card_Plane_Selected[i].gameObject.SetActive(false);
 		}
+		// The four suit panels are shown for a round with a suit match and hidden for one without.
+		for(int i = 0;i < 4;i++)
+			((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Card_Plane_Selected[i].gameObject.SetActive(canBetOnColor);
 	}
 	
 	public virtual void StartDealing() {
