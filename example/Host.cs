@@ -21,6 +21,11 @@ public static class Host {
 		Engine.Tap(o.transform.position.x, Screen.height - o.transform.position.y);
 	}
 
+	// Shown: active in the hierarchy, and drawn where it has a renderer.
+	public static bool Shows(GameObject o) {
+		return o.activeInHierarchy && (o.renderer == null || o.renderer.enabled);
+	}
+
 	// The text of the on-screen keyboard that the login screen opened.
 	public static void Type(string text) {
 		if(Engine.keyboard == null)

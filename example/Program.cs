@@ -28,11 +28,6 @@ public static class Program {
 		}
 	}
 
-	// Shown: active in the hierarchy, and drawn where it has a renderer.
-	static bool Shows(GameObject o) {
-		return o.activeInHierarchy && (o.renderer == null || o.renderer.enabled);
-	}
-
 	// A card is named with its material, which tells its suit and rank.
 	static string Describe(GameObject o) {
 		return o.GetComponent<WhatCard>() != null ? o.name + " " + o.renderer.material.name : o.name;
@@ -51,11 +46,11 @@ public static class Program {
 			parents.Add(o.transform.parent);
 		Dictionary<GameObject, bool> now = new Dictionary<GameObject, bool>();
 		foreach(GameObject o in Engine.objects) {
-			now[o] = Shows(o);
+			now[o] = Host.Shows(o);
 			bool wasShown = shown.TryGetValue(o, out bool was) && was;
 			Transform p = o.transform.parent;
 			// Only the topmost object that changed is named, and only what can be seen or tapped.
-			bool parentChanged = p != null && Shows(p.gameObject) != (shown.TryGetValue(p.gameObject, out bool pw) && pw);
+			bool parentChanged = p != null && Host.Shows(p.gameObject) != (shown.TryGetValue(p.gameObject, out bool pw) && pw);
 			bool seen = o.renderer != null || o.GetComponent<Collider>() != null || parents.Contains(o.transform);
 			if(now[o] != wasShown && !parentChanged && seen)
 				Console.WriteLine("  " + (now[o] ? "shown: " : "hidden: ") + Describe(o));

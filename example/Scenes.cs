@@ -45,10 +45,8 @@ public static class Scenes {
 		return o;
 	}
 
-	static TextMesh Text(string name, string text, GameObject parent = null) {
-		TextMesh mesh = Make(name, parent).AddComponent<TextMesh>();
-		mesh.text = text;
-		return mesh;
+	static TextMesh Text(string name, GameObject parent = null) {
+		return Make(name, parent).AddComponent<TextMesh>();
 	}
 
 	static AudioSource Sound(string name) {
@@ -89,13 +87,13 @@ public static class Scenes {
 
 		menu.playNowGroup = Make("playNowGroup", null, false);
 		menu.selectedAvtar = Picture("selectedAvtar", menu.playNowGroup);
-		menu.selectedName = Text("selectedName", "", menu.playNowGroup);
-		menu.PlayerScore = Text("PlayerScore", "", menu.playNowGroup);
+		menu.selectedName = Text("selectedName", menu.playNowGroup);
+		menu.PlayerScore = Text("PlayerScore", menu.playNowGroup);
 		menu.comingSoonInner = Picture("comingSoonInner", menu.playNowGroup);
 		menu.comingSoonOuter = Picture("comingSoonOuter", menu.playNowGroup);
 		menu.rapidInner = Picture("rapidInner", menu.playNowGroup);
 		menu.rapidOuter = Picture("rapidOuter", menu.playNowGroup);
-		menu.playerName_Text = Text("playerName_Text", "");
+		menu.playerName_Text = Text("playerName_Text");
 		menu.fastcasinotext = Picture("fastcasinotext");
 
 		menu.loadingGroup = Make("loadingGroup", null, false);
@@ -167,9 +165,9 @@ public static class Scenes {
 			deal.betPlacedNumberPlaneTransforms[i].position = new Vector3(280 + 45 * i, 200, 45);
 		}
 
-		deal.cashText = Text("cashText", "");
-		deal.playerNameTextMesh = Text("playerNameTextMesh", "");
-		deal.winnerTextNumber = Text("winnerTextNumber", "");
+		deal.cashText = Text("cashText");
+		deal.playerNameTextMesh = Text("playerNameTextMesh");
+		deal.winnerTextNumber = Text("winnerTextNumber");
 		deal.PlaceBetText_object = Picture("PlaceBetText_object", null, false);
 		deal.winTablePlane = Picture("winTablePlane", null, false);
 		deal.playerWinPlane = Picture("playerWinPlane", null, false);
@@ -208,15 +206,15 @@ public static class Scenes {
 		deal.OnBPcolor_section_club_bg = Picture("OnBPcolor_section_club_bg", panel);
 		deal.OnBPcolor_section_diamond_bg = Picture("OnBPcolor_section_diamond_bg", panel);
 		Tappable("Minus_Plane", "betButton", 330, 430, 80, 50, 5, panel);
-		deal.BetAmntText = Text("BetAmntText", "", panel);
+		deal.BetAmntText = Text("BetAmntText", panel);
 		Tappable("Plus_Plane", "betButton", 430, 430, 80, 50, 5, panel);
-		deal.BetAmntTotalText = Text("BetAmntTotalText", "", panel);
+		deal.BetAmntTotalText = Text("BetAmntTotalText", panel);
 		deal.betButton = Tappable("Bet_Plane", "betButton", 580, 430, 80, 50, 5, panel, false);
 		Tappable("Pack_Plane", "betButton", 680, 430, 80, 50, 5, panel);
 
 		// The daily bonus panel, 5 units away.
 		deal.DailyGift_Plane_Obj = Make("DailyGift_Plane_Obj", null, false);
-		deal.cashTextAtDailyBonus = Text("cashTextAtDailyBonus", "", deal.DailyGift_Plane_Obj);
+		deal.cashTextAtDailyBonus = Text("cashTextAtDailyBonus", deal.DailyGift_Plane_Obj);
 		Tappable("CollectBtn_Plane", "betButton", 480, 430, 160, 60, 5, deal.DailyGift_Plane_Obj);
 		Tappable("close_Btn_DailyGift", "betButton", 760, 150, 50, 50, 5, deal.DailyGift_Plane_Obj);
 		deal.collect_Btn_Daily_Nrml = Blank("collectNormal");
@@ -235,8 +233,8 @@ public static class Scenes {
 		bar.dealScript = deal;
 		bar.progressBarEmpty = Blank("progressBarEmpty");
 		bar.progressBarFull = Blank("progressBarFull");
-		bar.levelNumber = Text("levelNumber", "");
-		bar.levelName = Text("levelName", "");
+		bar.levelNumber = Text("levelNumber");
+		bar.levelName = Text("levelName");
 		bar.bonusText = Picture("bonusText", null, false);
 		bar.star = Picture("star", null, false);
 		bar.star.AddComponent<iTweenEvent>().tweenName = "bonus";

@@ -63,7 +63,7 @@ static class Play {
 
 	public static bool Shown(string name) {
 		GameObject o = Engine.objects.SingleOrDefault(o => o.name == name);
-		return o != null && o.activeInHierarchy && (o.renderer == null || o.renderer.enabled);
+		return o != null && Host.Shows(o);
 	}
 
 	public static string Text(string name) {
