@@ -26,6 +26,8 @@ public static class Program {
 			}
 			Report();
 		}
+		// The player quits at the end of the input, and Unity writes PlayerPrefs then.
+		PlayerPrefs.Save();
 	}
 
 	// A card is named with its material, which tells its suit and rank.

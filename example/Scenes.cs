@@ -223,7 +223,7 @@ public static class Scenes {
 		// The shop, 30 units away, in front of the table.
 		deal.buyScreen = Make("buyScreen", null, false);
 		deal.buyButtonObjectArray = BuyButtons(deal.buyScreen, 300, 30);
-		Tappable("buy_next", "next", 480, 420, 120, 60, 30, deal.buyScreen);
+		Tappable("buy_next", "next", 480, 520, 120, 60, 30, deal.buyScreen);
 		deal.buyBtnArrayNormal = Blanks("buyButton", 4);
 		deal.buyBtnArraySelected = Blanks("buyButtonSelected", 4);
 		deal.buyBtnArray = (Texture2D[])deal.buyBtnArrayNormal.Clone();
