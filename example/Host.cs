@@ -7,7 +7,11 @@ using UnityEngine;
 public static class Host {
 	public static void Start() {
 		Scenes.Register();
-		Application.LoadLevel("Menu");
+		Load("Menu");
+	}
+
+	public static void Load(string scene) {
+		Application.LoadLevel(scene);
 		// The first frame loads the scene, the second starts it.
 		Engine.Frame();
 		Engine.Frame();

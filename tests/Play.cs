@@ -23,22 +23,16 @@ static class Play {
 		Scenes.Register();
 	}
 
-	public static void Load(string scene) {
-		Application.LoadLevel(scene);
-		Engine.Frame();
-		Engine.Frame();
-	}
-
 	public static void Launch(string scene) {
 		Reset();
-		Load(scene);
+		Host.Load(scene);
 	}
 
 	// The table with today's bonus taken, dealing from these cards, ready for a bet.
 	public static Deal Table(params string[] cards) {
 		Reset();
 		PlayerPrefs.SetInt("" + DateTime.Now.Date, 1);
-		Load("Game1");
+		Host.Load("Game1");
 		Deal deal = Script<Deal>();
 		fullDeck = deal.deck;
 		if(cards.Length > 0)
@@ -92,6 +86,6 @@ static class Play {
 		PlayerPrefs.SetString("PlayerName", name);
 		PlayerPrefs.SetInt("avtarNumber", 2);
 		PlayerPrefs.SetInt("TotalBalance", balance);
-		Load("Menu");
+		Host.Load("Menu");
 	}
 }

@@ -17,7 +17,7 @@ public class TableTests {
 		Play.Reset();
 		PlayerPrefs.SetString("PlayerName", "Carol");
 		PlayerPrefs.SetInt("avtarNumber", 4);
-		Play.Load("Game1");
+		Host.Load("Game1");
 		Assert.Equal("5000", Play.Text("cashText"));
 		Assert.Equal(5000, Saved);
 		Assert.Equal("Carol", Play.Text("playerNameTextMesh"));
@@ -26,7 +26,7 @@ public class TableTests {
 		Assert.True(Play.Shown("DailyGift_Plane_Obj"));
 		Assert.Equal(0, Count("LEFTCARD"));
 
-		Play.Load("Game1");
+		Host.Load("Game1");
 		Play.Do("wait 1.5");
 		Assert.False(Play.Shown("DailyGift_Plane_Obj"));
 		Assert.True(Play.Shown("LEFTCARD") && Play.Shown("RIGHTCARD") && Play.Shown("blank"));
@@ -137,7 +137,7 @@ public class TableTests {
 		Play.Reset();
 		PlayerPrefs.SetInt("OnloginScreen", 1);
 		PlayerPrefs.SetInt("" + DateTime.Now.Date, 1);
-		Play.Load("Game1");
+		Host.Load("Game1");
 		Play.Do("wait 1.5", "tap table", "click 65 40");
 		Assert.Equal("Game1", Engine.loadedScene);
 		Play.Do("tap Pack_Plane", "click 65 40");
