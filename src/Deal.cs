@@ -589,8 +589,10 @@ public class Deal : MonoBehaviour {
 			// CashPreviousValue is taken before the bonus is added. The count-up in
 			// CollectDailyBonusFunctionality uses it as its starting point.
 			CashPreviousValue = cash;
-			// The daily bonus adds a fixed 1000 coins.
+			// The daily bonus adds a fixed 1000 coins and saves them at once.
 			cash += 1000;
+			PlayerPrefs.SetInt("TotalBalance",cash);
+			PlayerPrefs.Save();
 			StartCoroutine(CollectDailyBonusFunctionality(0.025f));
 		} else if(hitObjectTag == "close_Btn_DailyGift") {
 			tapSoundObj.Play();

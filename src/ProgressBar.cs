@@ -75,6 +75,8 @@ public class ProgressBar : MonoBehaviour {
 		bonusText.gameObject.SetActive(true);
 		star.gameObject.SetActive(true);
 		Deal.cash += 100;
+		PlayerPrefs.SetInt("TotalBalance",Deal.cash);
+		PlayerPrefs.Save();
 		yield return new WaitForSeconds(delay1);
 		iTweenEvent.GetEvent(star,"bonus").Play();
 		yield return new WaitForSeconds(delay2);

@@ -49,6 +49,7 @@ public class TableTests {
 		}
 		Assert.True(steps > 5);
 		Assert.Equal(6000, Deal.cash);
+		Assert.Equal(6000, Saved);
 		Play.Do("wait 4");
 		Assert.False(Play.Shown("DailyGift_Plane_Obj"));
 		Assert.Equal(1, Count("LEFTCARD"));
@@ -156,6 +157,7 @@ public class TableTests {
 		Assert.Equal("2", Play.Text("levelNumber"));
 		Assert.Equal("Hit Man    50/100", Play.Text("levelName"));
 		Assert.Equal(cash + 100, Deal.cash);
+		Assert.Equal(cash + 100, Saved);
 		Assert.True(Play.Shown("star") && Play.Shown("bonusText"));
 		iTweenEvent tween = Play.Object("star").GetComponent<iTweenEvent>();
 		Assert.False(tween.playing);
