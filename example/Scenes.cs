@@ -125,8 +125,6 @@ public static class Scenes {
 		BetPlaneObjectScript betPlane = dealer.AddComponent<BetPlaneObjectScript>();
 		GUISkin skin = new GUISkin { name = "pokerSkin", customStyles = new[] { new GUIStyle { name = "lobby" }, new GUIStyle { name = "post" }, new GUIStyle { name = "more" } } };
 		deal.pokerSkin = skin;
-		// The avatar shown where none was saved: the first, as the saved default says.
-		deal.avatrNumber = 1;
 		deal.betNumbers = new int[10];
 		deal.NumberBetWinFactor = 9;
 		deal.ColorBetWinFactor = 4;

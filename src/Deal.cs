@@ -176,6 +176,7 @@ public class Deal : MonoBehaviour {
 		if (!PlayerPrefs.HasKey ("avtarNumber")) {
 			PlayerPrefs.SetInt ("avtarNumber", 1);
 			PlayerPrefs.Save ();
+			avatrNumber = 1;
 		} else {
 			avatrNumber = PlayerPrefs.GetInt ("avtarNumber");
 			PlayerPrefs.Save ();
@@ -328,7 +329,7 @@ public class Deal : MonoBehaviour {
 					if(objName == "color_section_spade") {
 						// Tapping a suit lights that suit on both panels and dims the other three
 						// before marking the suit bet.
-						color_section_spade_bg.renderer.material.mainTexture = OnBPglowBG;
+						color_section_spade_bg.renderer.material.mainTexture = glowBG;
 						OnBPcolor_section_spade_bg.renderer.material.mainTexture = OnBPglowBG;
 						OnBPcolor_section_heart_bg.renderer.material.mainTexture = OnBPnormal_color_BG;
 						OnBPcolor_section_diamond_bg.renderer.material.mainTexture = OnBPnormal_color_BG;
@@ -479,11 +480,14 @@ public class Deal : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Marking a suit bet only recalculates the shown total. The extra stake is charged when the
-	/// bet is confirmed.
+	/// The first suit tapped reserves one more stake from TempCash, only while TempCash has it. The
+	/// extra stake is charged when the bet is confirmed.
 	/// </summary>
 	public virtual void setBetOnCardColor() {
-		isBetSetOnColor = true;
+		if(!isBetSetOnColor && (TempCash - BetAmnt) >= 0) {
+			isBetSetOnColor = true;
+			TempCash -= BetAmnt;
+		}
 		StartCoroutine(CheckTotalBet());	
 	}
 
@@ -571,13 +575,18 @@ public class Deal : MonoBehaviour {
 			// below 4. For example, 20 goes to 16, then 12, 8 and 4, and stops there.
 			if(BetAmnt > 4) {
 				BetAmnt = int.Parse(BetAmntText.text) - 4;
+				// Each chosen digit and the suit bet give 4 coins back to TempCash.
+				TempCash += (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4;
 				BetAmntText.text = "" + BetAmnt;
 				StartCoroutine(CheckTotalBet());
 			}
 		} else if(hitObjectTag == "Plus_Plane") {
 			tapSoundObj.Play();
-			if(BetAmnt >= 4) {
+			// Raising the stake reserves 4 more coins from TempCash for each chosen digit and the suit
+			// bet, so it is allowed only while TempCash has them.
+			if(BetAmnt >= 4 && (TempCash - (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4) >= 0) {
 				BetAmnt = int.Parse(BetAmntText.text) + 4;
+				TempCash -= (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4;
 				BetAmntText.text = "" + BetAmnt;
 				StartCoroutine(CheckTotalBet());
 			}

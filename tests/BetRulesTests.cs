@@ -31,8 +31,8 @@ public class BetRulesTests {
 	}
 
 	[Fact]
-	public void Choices_never_cost_more_than_the_balance_and_a_second_tap_frees_the_stake() {
-		Play.Table();
+	public void Choices_stakes_and_suits_never_cost_more_than_the_balance_and_a_second_tap_frees_the_stake() {
+		Play.Table("S2", "S3", "S4");
 		Deal.cash = 50;
 		Play.Do("tap table");
 		Assert.False(Play.Shown("Bet_Plane"));
@@ -46,8 +46,15 @@ public class BetRulesTests {
 		Assert.False(Play.Shown("highlight_3"));
 		Play.Do("tap RedDotObj_2", "tap 3", "tap 4");
 		Assert.Equal(2, Chosen);
+		Play.Do("tap color_section_spade");
+		Assert.Equal("40", Play.Text("BetAmntTotalText"));
+		Play.Do("tap Plus_Plane", "tap Plus_Plane");
+		Assert.Equal("24", Play.Text("BetAmntText"));
+		Assert.Equal("48", Play.Text("BetAmntTotalText"));
+		Play.Do("tap Minus_Plane", "tap Minus_Plane", "tap color_section_spade");
+		Assert.Equal("48", Play.Text("BetAmntTotalText"));
 		Play.Do("tap Bet_Plane");
-		Assert.Equal(10, Deal.cash);
+		Assert.Equal(2, Deal.cash);
 	}
 
 	[Fact]

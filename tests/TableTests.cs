@@ -14,6 +14,9 @@ public class TableTests {
 
 	[Fact]
 	public void The_table_starts_with_5000_the_name_and_avatar_then_the_bonus_once_a_day() {
+		Play.Launch("Game1");
+		Assert.Same(Play.Script<Deal>().player_images[0], Play.Texture("Player_image"));
+
 		Play.Reset();
 		PlayerPrefs.SetString("PlayerName", "Carol");
 		PlayerPrefs.SetInt("avtarNumber", 4);
