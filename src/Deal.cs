@@ -584,9 +584,10 @@ public class Deal : MonoBehaviour {
 			tapSoundObj.Play();
 			// Raising the stake reserves 4 more coins from TempCash for each chosen digit and the suit
 			// bet, so it is allowed only while TempCash has them.
-			if(BetAmnt >= 4 && (TempCash - (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4) >= 0) {
+			int raise = (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4;
+			if(BetAmnt >= 4 && (TempCash - raise) >= 0) {
 				BetAmnt = int.Parse(BetAmntText.text) + 4;
-				TempCash -= (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4;
+				TempCash -= raise;
 				BetAmntText.text = "" + BetAmnt;
 				StartCoroutine(CheckTotalBet());
 			}
