@@ -272,7 +272,6 @@ public class Deal : MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		bool da = true;
 		// The dealer keeps drawing only below 17.
 		if(dealersHand >= 17)
 			keepGoing = false;
@@ -453,7 +452,7 @@ public class Deal : MonoBehaviour {
 			} 
 			// isGoOnce makes sure GetShowCard starts only once per round, even though this block
 			// runs every frame while the chips move. The resets set it back to true.
-			if(isGoOnce == da) {
+			if(isGoOnce) {
 				isShow = true;
 				isShowReset = false;
 				isGoOnce = false;
@@ -741,7 +740,6 @@ public class Deal : MonoBehaviour {
 	}
 	
 	public virtual void getBetFix() {
-		bool checkBoolan = true;
 		print(""+hit.collider.name);
 		string hitObjectTag = hit.collider.name+"";
 		if(hitObjectTag == "1") {
@@ -750,7 +748,7 @@ public class Deal : MonoBehaviour {
 			BetAmnt = int.Parse(BetAmntText.text);
 			// Whether a digit is chosen is read from whether its highlight renderer is on. The
 			// highlight and betNumbers must always be changed together.
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled = false;
 				betNumbers[0] = 0;
 				TempCash += BetAmnt;
@@ -773,7 +771,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "2") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = false;
 				betNumbers[1] = 0;
 				TempCash += BetAmnt;
@@ -791,7 +789,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "3") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = false;
 				betNumbers[2] = 0;
 				TempCash += BetAmnt;
@@ -809,7 +807,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "4") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = false;
 				betNumbers[3] = 0;
 				TempCash += BetAmnt;
@@ -827,7 +825,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "5") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled = false;
 				betNumbers[4] = 0;
 				TempCash += BetAmnt;
@@ -845,7 +843,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "6") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled = false;
 				betNumbers[5] = 0;
 				TempCash += BetAmnt;
@@ -863,7 +861,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "7") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled = false;
 				betNumbers[6] = 0;
 				TempCash += BetAmnt;
@@ -881,7 +879,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "8") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled = false;
 				betNumbers[7] = 0;
 				TempCash += BetAmnt;
@@ -899,7 +897,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "9") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled = false;
 				betNumbers[8] = 0;
 				TempCash += BetAmnt;
@@ -917,7 +915,7 @@ public class Deal : MonoBehaviour {
 			}
 		} else if(hitObjectTag == "0") {
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled = false;
 				betNumbers[9] = 0;
 				TempCash += BetAmnt;
@@ -938,8 +936,8 @@ public class Deal : MonoBehaviour {
 			// betNumbers, not from this string.
 			betOnNumber = "1n6";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled = false;
 				// Removing a pair gives back two stakes, because adding it reserved two.
@@ -965,8 +963,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_2") {
 			betOnNumber = "1n2";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -988,8 +986,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_3") {
 			betOnNumber = "6n7";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1011,8 +1009,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_4") {
 			betOnNumber = "2n7";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1034,8 +1032,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_5") {
 			betOnNumber = "2n3";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1057,8 +1055,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_6") {
 			betOnNumber = "7n8";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1080,8 +1078,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_7") {
 			betOnNumber = "3n8";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1103,8 +1101,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_8") {
 			betOnNumber = "3n4";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1126,8 +1124,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_9") {
 			betOnNumber = "8n9";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1150,8 +1148,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_10") {
 			betOnNumber = "4n9";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1174,8 +1172,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_11") {
 			betOnNumber = "4n5";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1197,8 +1195,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_12") {
 			betOnNumber = "9n10";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1220,8 +1218,8 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "RedDotObj_13") {
 			betOnNumber = "5n10";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled = false;
 				TempCash += BetAmnt*2;
@@ -1243,10 +1241,10 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "BlueDotObj_1") {
 			betOnNumber = "1267";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled == checkBoolan && 
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled && 
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled = false;
@@ -1279,10 +1277,10 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "BlueDotObj_2") {
 			betOnNumber = "2378";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled == checkBoolan && 
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled && 
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled = false;
@@ -1312,10 +1310,10 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "BlueDotObj_3") {
 			betOnNumber = "3489";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled == checkBoolan && 
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled && 
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled = false;
@@ -1345,10 +1343,10 @@ public class Deal : MonoBehaviour {
 		} else if(hitObjectTag == "BlueDotObj_4") {
 			betOnNumber = "4590";
 			BetAmnt = int.Parse(BetAmntText.text);
-			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled == checkBoolan && 
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled == checkBoolan &&
-				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled == checkBoolan) {
+			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled && 
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled &&
+				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled = false;
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled = false;
