@@ -557,8 +557,8 @@ public class Deal : MonoBehaviour {
 	}
 
 	public virtual System.Collections.IEnumerator getCheckButtonClick() {
-		string hitObjectTag = hit.collider.name+"";
-		if(hitObjectTag == "Bet_Plane") {
+		string hitObjectName = hit.collider.name+"";
+		if(hitObjectName == "Bet_Plane") {
 			tapSoundObj.Play();
 			// A bet can be confirmed only after at least one digit or group has been chosen, which
 			// sets betOnNumber.
@@ -566,9 +566,9 @@ public class Deal : MonoBehaviour {
 				StartCoroutine(btnEffect(hit.transform.gameObject,betBtnPressed_Texture));
 				SetBetOnNumber();
 			}
-		} else if(hitObjectTag == "Pack_Plane") {
+		} else if(hitObjectName == "Pack_Plane") {
 			StartCoroutine(reset());
-		} else if (hitObjectTag == "Minus_Plane") {
+		} else if (hitObjectName == "Minus_Plane") {
 			tapSoundObj.Play();
 			// The stake moves in steps of 4, and Minus acts only above 4, so the stake never drops
 			// below 4. For example, 20 goes to 16, then 12, 8 and 4, and stops there.
@@ -579,7 +579,7 @@ public class Deal : MonoBehaviour {
 				BetAmntText.text = "" + BetAmnt;
 				StartCoroutine(CheckTotalBet());
 			}
-		} else if(hitObjectTag == "Plus_Plane") {
+		} else if(hitObjectName == "Plus_Plane") {
 			tapSoundObj.Play();
 			// Raising the stake reserves 4 more coins from TempCash for each chosen digit and the suit
 			// bet, so it is allowed only while TempCash has them.
@@ -590,7 +590,7 @@ public class Deal : MonoBehaviour {
 				BetAmntText.text = "" + BetAmnt;
 				StartCoroutine(CheckTotalBet());
 			}
-		} else if(hitObjectTag  == "CollectBtn_Plane") {
+		} else if(hitObjectName  == "CollectBtn_Plane") {
 			tapSoundObj.Play();
 			StartCoroutine(ButtonEffect(hit.collider.gameObject,collect_Btn_Daily_Nrml,collect_Btn_Daily_Pressed));
 			print("Collect daily bonus");
@@ -603,7 +603,7 @@ public class Deal : MonoBehaviour {
 			PlayerPrefs.SetInt("TotalBalance",cash);
 			PlayerPrefs.Save();
 			StartCoroutine(CollectDailyBonusFunctionality(0.025f));
-		} else if(hitObjectTag == "close_Btn_DailyGift") {
+		} else if(hitObjectName == "close_Btn_DailyGift") {
 			tapSoundObj.Play();
 			yield return new WaitForSeconds(0.9f);
 			DailyGift_Plane_Obj.SetActive(false);
@@ -741,8 +741,8 @@ public class Deal : MonoBehaviour {
 	
 	public virtual void getBetFix() {
 		print(""+hit.collider.name);
-		string hitObjectTag = hit.collider.name+"";
-		if(hitObjectTag == "1") {
+		string hitObjectName = hit.collider.name+"";
+		if(hitObjectName == "1") {
 			// The stake is read back from the on-screen text each time, so the value last shown is
 			// the one charged.
 			BetAmnt = int.Parse(BetAmntText.text);
@@ -769,7 +769,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "2") {
+		} else if(hitObjectName == "2") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = false;
@@ -787,7 +787,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "3") {
+		} else if(hitObjectName == "3") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = false;
@@ -805,7 +805,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "4") {
+		} else if(hitObjectName == "4") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = false;
@@ -823,7 +823,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "5") {
+		} else if(hitObjectName == "5") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled = false;
@@ -841,7 +841,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "6") {
+		} else if(hitObjectName == "6") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled = false;
@@ -859,7 +859,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "7") {
+		} else if(hitObjectName == "7") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled = false;
@@ -877,7 +877,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "8") {
+		} else if(hitObjectName == "8") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled = false;
@@ -895,7 +895,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "9") {
+		} else if(hitObjectName == "9") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled = false;
@@ -913,7 +913,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "0") {
+		} else if(hitObjectName == "0") {
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled) {
 				((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled = false;
@@ -931,7 +931,7 @@ public class Deal : MonoBehaviour {
 					} 
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_1") {
+		} else if(hitObjectName == "RedDotObj_1") {
 			// The label only needs to be non-null so that confirming is allowed. Payouts come from
 			// betNumbers, not from this string.
 			betOnNumber = "1n6";
@@ -960,7 +960,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_2") {
+		} else if(hitObjectName == "RedDotObj_2") {
 			betOnNumber = "1n2";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled &&
@@ -983,7 +983,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_3") {
+		} else if(hitObjectName == "RedDotObj_3") {
 			betOnNumber = "6n7";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled &&
@@ -1006,7 +1006,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_4") {
+		} else if(hitObjectName == "RedDotObj_4") {
 			betOnNumber = "2n7";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled &&
@@ -1029,7 +1029,7 @@ public class Deal : MonoBehaviour {
 					}
 				} 
 			}
-		} else if(hitObjectTag == "RedDotObj_5") {
+		} else if(hitObjectName == "RedDotObj_5") {
 			betOnNumber = "2n3";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled &&
@@ -1052,7 +1052,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_6") {
+		} else if(hitObjectName == "RedDotObj_6") {
 			betOnNumber = "7n8";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled &&
@@ -1075,7 +1075,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_7") {
+		} else if(hitObjectName == "RedDotObj_7") {
 			betOnNumber = "3n8";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled &&
@@ -1098,7 +1098,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_8") {
+		} else if(hitObjectName == "RedDotObj_8") {
 			betOnNumber = "3n4";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled &&
@@ -1121,7 +1121,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_9") {
+		} else if(hitObjectName == "RedDotObj_9") {
 			betOnNumber = "8n9";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled &&
@@ -1145,7 +1145,7 @@ public class Deal : MonoBehaviour {
 				}
 			}				
 			print("8n9");
-		} else if(hitObjectTag == "RedDotObj_10") {
+		} else if(hitObjectName == "RedDotObj_10") {
 			betOnNumber = "4n9";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled &&
@@ -1169,7 +1169,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_11") {
+		} else if(hitObjectName == "RedDotObj_11") {
 			betOnNumber = "4n5";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled &&
@@ -1192,7 +1192,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_12") {
+		} else if(hitObjectName == "RedDotObj_12") {
 			betOnNumber = "9n10";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled &&
@@ -1215,7 +1215,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "RedDotObj_13") {
+		} else if(hitObjectName == "RedDotObj_13") {
 			betOnNumber = "5n10";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled &&
@@ -1238,7 +1238,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "BlueDotObj_1") {
+		} else if(hitObjectName == "BlueDotObj_1") {
 			betOnNumber = "1267";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled && 
@@ -1274,7 +1274,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "BlueDotObj_2") {
+		} else if(hitObjectName == "BlueDotObj_2") {
 			betOnNumber = "2378";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled && 
@@ -1307,7 +1307,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "BlueDotObj_3") {
+		} else if(hitObjectName == "BlueDotObj_3") {
 			betOnNumber = "3489";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled && 
@@ -1340,7 +1340,7 @@ public class Deal : MonoBehaviour {
 					}
 				}
 			}
-		} else if(hitObjectTag == "BlueDotObj_4") {
+		} else if(hitObjectName == "BlueDotObj_4") {
 			betOnNumber = "4590";
 			BetAmnt = int.Parse(BetAmntText.text);
 			if(((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled && 
