@@ -193,7 +193,7 @@ public class Deal : MonoBehaviour {
 		}
 
 		playerName = PlayerPrefs.GetString("PlayerName","Guest");
-		playerNameTextMesh.text = playerName + "";
+		playerNameTextMesh.text = playerName;
 		// A saved value of 1 is changed to 2, so this step runs only on the first entry after
 		// login.
 		if (PlayerPrefs.GetInt ("OnloginScreen") == 1) {
@@ -248,11 +248,11 @@ public class Deal : MonoBehaviour {
 
 	public virtual void setUserImage(){
 		// avatrNumber is counted from 1. It must be between 1 and the length of player_images.
-		Player_image.renderer.sharedMaterial.mainTexture = player_images [avatrNumber-1] as Texture;
+		Player_image.renderer.sharedMaterial.mainTexture = player_images [avatrNumber-1];
 	}
 	
-	public virtual System.Collections.IEnumerator  TriggerToDeck(object waitSeconds) {
-		yield return new WaitForSeconds((float)waitSeconds);
+	public virtual System.Collections.IEnumerator  TriggerToDeck(float waitSeconds) {
+		yield return new WaitForSeconds(waitSeconds);
 		print("Date = "+DateTime.Now.Date.ToString());
 		// The key is today's date. The first run of each day shows the bonus and marks that day,
 		// and every later run that day goes straight to dealing.
@@ -281,7 +281,7 @@ public class Deal : MonoBehaviour {
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		if(isPlaceBet && !isBetObjectVisible) {
 			if (Physics.Raycast (ray, out hit, 100) && Input.GetMouseButtonDown (0)) {
-				string hitObjectTag  =  hit.collider.tag+"";
+				string hitObjectTag  =  hit.collider.tag;
 					if(hitObjectTag == "value") {
 						tapSoundObj.Play();
 
@@ -309,7 +309,7 @@ public class Deal : MonoBehaviour {
 		} else if (isBetObjectVisible || isDailyGiftObjectVisible) {
 			// While a panel is open, hits are tested only up to 10 units away instead of 100.
 			if (Physics.Raycast (ray, out hit, 10) && Input.GetMouseButtonDown (0)) {
-				string hitObjectTag  =  hit.collider.tag+"";
+				string hitObjectTag  =  hit.collider.tag;
 					if(hitObjectTag == "betValue") {
 						print("Clicked on bet value");
 						tapSoundObj.Play();
@@ -324,7 +324,7 @@ public class Deal : MonoBehaviour {
 						StartCoroutine(getCheckButtonClick());
 				} else if(hitObjectTag == "cardColorBet") {
 				} else if (hitObjectTag == "colorBetTag") {
-					string objName = hit.collider.name+"";
+					string objName = hit.collider.name;
 					if(objName == "color_section_spade") {
 						// Tapping a suit lights that suit on both panels and dims the other three
 						// before marking the suit bet.
@@ -390,7 +390,7 @@ public class Deal : MonoBehaviour {
 		if(!isBetObjectVisible) {
 			print ("Checing here...");
 			if (Physics.Raycast (ray, out hit, 100) && Input.GetMouseButtonDown (0)) {
-				string hitObjectTag = hit.collider.tag + "";
+				string hitObjectTag = hit.collider.tag;
 				if (hitObjectTag == "buycoin") {
 					buyScreen.SetActive (true);
 				} else if (hitObjectTag == "60") {
@@ -557,7 +557,7 @@ public class Deal : MonoBehaviour {
 	}
 
 	public virtual System.Collections.IEnumerator getCheckButtonClick() {
-		string hitObjectName = hit.collider.name+"";
+		string hitObjectName = hit.collider.name;
 		if(hitObjectName == "Bet_Plane") {
 			tapSoundObj.Play();
 			// A bet can be confirmed only after at least one digit or group has been chosen, which
@@ -740,8 +740,8 @@ public class Deal : MonoBehaviour {
 	}
 	
 	public virtual void getBetFix() {
-		print(""+hit.collider.name);
-		string hitObjectName = hit.collider.name+"";
+		print(hit.collider.name);
+		string hitObjectName = hit.collider.name;
 		if(hitObjectName == "1") {
 			// The stake is read back from the on-screen text each time, so the value last shown is
 			// the one charged.
@@ -763,7 +763,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[0].renderer.enabled = true;
 						betNumbers[0] = 1;
-						betOnNumber = 1+"";
+						betOnNumber = "1";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -781,7 +781,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[1].renderer.enabled = true;
 						betNumbers[1] = 1;
-						betOnNumber = 2+"";
+						betOnNumber = "2";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -799,7 +799,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[2].renderer.enabled = true;
 						betNumbers[2] = 1;
-						betOnNumber = 3+"";
+						betOnNumber = "3";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -817,7 +817,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[3].renderer.enabled = true;
 						betNumbers[3] = 1;
-						betOnNumber = 4+"";
+						betOnNumber = "4";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -835,7 +835,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[4].renderer.enabled = true;
 						betNumbers[4] = 1;
-						betOnNumber = 5+"";
+						betOnNumber = "5";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -853,7 +853,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[5].renderer.enabled = true;
 						betNumbers[5] = 1;
-						betOnNumber = 6+"";
+						betOnNumber = "6";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -871,7 +871,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[6].renderer.enabled = true;
 						betNumbers[6] = 1;
-						betOnNumber = 7+"";
+						betOnNumber = "7";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -889,7 +889,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[7].renderer.enabled = true;
 						betNumbers[7] = 1;
-						betOnNumber = 8+"";
+						betOnNumber = "8";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -907,7 +907,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[8].renderer.enabled = true;
 						betNumbers[8] = 1;
-						betOnNumber = 9+"";
+						betOnNumber = "9";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -925,7 +925,7 @@ public class Deal : MonoBehaviour {
 					if((TempCash - BetAmnt) >= 0) {
 						((BetPlaneObjectScript)this.GetComponent("BetPlaneObjectScript")).Bet_Plane_object_selected[9].renderer.enabled = true;
 						betNumbers[9] = 1;
-						betOnNumber = 0+"";
+						betOnNumber = "0";
 						TempCash -= BetAmnt;
 						StartCoroutine(CheckTotalBet());
 					} 
@@ -1709,7 +1709,7 @@ public class Deal : MonoBehaviour {
 		
 		int ind = UnityEngine.Random.Range(0,cards.Count);
 		
-		GameObject newCard = ((UnityEngine.Object)Instantiate(cards[ind])) as GameObject;
+		GameObject newCard = Instantiate(cards[ind]) as GameObject;
 		
 		// The card is removed only after it has been copied, so ind is still valid when it is
 		// used.

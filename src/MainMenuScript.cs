@@ -307,7 +307,7 @@ public class MainMenuScript : MonoBehaviour {
 				    if(Physics.Raycast(ray, out hit, 100))
 				    	if (Input.GetMouseButtonDown(0))
 				        {
-				            string tagForCash = hit.collider.tag + "";
+				            string tagForCash = hit.collider.tag;
 				            
 				            if(tagForCash == "60"){
 				            	GoogleIAB.purchaseProduct("casino1000");

@@ -6,6 +6,6 @@ public class WhatCard : MonoBehaviour {
 	// Use this for initialization
 	public void Start () {
 		// The card type is the first character of the material name.
-		cardType = "" + transform.gameObject.renderer.material.name.Substring(0,1);
+		cardType = transform.gameObject.renderer.material.name.Substring(0,1);
 	}
 }
