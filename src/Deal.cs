@@ -627,8 +627,8 @@ public class Deal : MonoBehaviour {
 			CashPreviousValue = CashPreviousValue + (cash-CashPreviousValue)/10;
 			CashPreviousValue++;
 			cashText.text = CashPreviousValue+"";
-			yield return new WaitForSeconds(0.025f);
-			StartCoroutine("CollectDailyBonusFunctionality",0.025f);
+			yield return new WaitForSeconds(waitTime);
+			StartCoroutine("CollectDailyBonusFunctionality",waitTime);
 		} else {
 			cashText.text = cash+"";
 			cashTextAtDailyBonus.text = cash + "";
