@@ -558,6 +558,8 @@ public class Deal : MonoBehaviour {
 
 	public virtual System.Collections.IEnumerator getCheckButtonClick() {
 		string hitObjectName = hit.collider.name;
+		// A step of 4 on the stake moves 4 coins for each chosen digit and the suit bet.
+		int stepCoins = (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4;
 		if(hitObjectName == "Bet_Plane") {
 			tapSoundObj.Play();
 			// A bet can be confirmed only after at least one digit or group has been chosen, which
@@ -574,19 +576,18 @@ public class Deal : MonoBehaviour {
 			// below 4. For example, 20 goes to 16, then 12, 8 and 4, and stops there.
 			if(BetAmnt > 4) {
 				BetAmnt = int.Parse(BetAmntText.text) - 4;
-				// Each chosen digit and the suit bet give 4 coins back to TempCash.
-				TempCash += (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4;
+				// Lowering the stake gives those coins back to TempCash.
+				TempCash += stepCoins;
 				BetAmntText.text = "" + BetAmnt;
 				StartCoroutine(CheckTotalBet());
 			}
 		} else if(hitObjectName == "Plus_Plane") {
 			tapSoundObj.Play();
-			// Raising the stake reserves 4 more coins from TempCash for each chosen digit and the suit
-			// bet, so it is allowed only while TempCash has them.
-			int raise = (isBetSetOnColor ? CountOfNumbers + 1 : CountOfNumbers) * 4;
-			if(BetAmnt >= 4 && (TempCash - raise) >= 0) {
+			// Raising the stake reserves those coins from TempCash, so it is allowed only while
+			// TempCash has them.
+			if(BetAmnt >= 4 && (TempCash - stepCoins) >= 0) {
 				BetAmnt = int.Parse(BetAmntText.text) + 4;
-				TempCash -= raise;
+				TempCash -= stepCoins;
 				BetAmntText.text = "" + BetAmnt;
 				StartCoroutine(CheckTotalBet());
 			}
